@@ -14,12 +14,16 @@ public class UI_Games : MonoBehaviour {
 	
 	void Start () {
 		pause = true;	
+		Time.timeScale = 1;
 	}
 	
 	void Update () {
 		// If the user pressed the escape key, toggle showControls
 		if(Input.GetKeyDown(KeyCode.Escape) || Input.GetKeyDown(KeyCode.Menu))
+		{
 			showControls = !showControls;
+			Time.timeScale = 1;
+		}
 	}
 	
 	void OnGUI(){
@@ -35,6 +39,7 @@ public class UI_Games : MonoBehaviour {
 				// Flips the same flag as Escape and Menu, so any of the three opens or closes the
 				// pause screen.
 				showControls = !showControls;
+				Time.timeScale = 1;
 			}
 		}
 
@@ -55,6 +60,7 @@ public class UI_Games : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width /4, 30 , (Screen.width/2) * 0.25f, (Screen.height/2) * 0.25f),ResumeTexture, pausestil)) 
 			{
 				showControls = !showControls;
+				Time.timeScale = 1;
 			}
 			if (GUI.Button (new Rect (Screen.width /6, 30 , (Screen.width/2) * 0.25f, (Screen.height/2) * 0.25f),RestartTexture, pausestil)) 
 			{

@@ -16,12 +16,16 @@ public class UI_sec : MonoBehaviour {
 	void Start () {
 		pause = true;
 		vass = true;
+		Time.timeScale = 1;
 	}
 	
 	void Update () {
 		// If the user pressed the escape key, toggle showControls
 		if(Input.GetKeyDown(KeyCode.Escape) || Input.GetKeyDown(KeyCode.Menu))
+		{
 			showControls = !showControls;
+			Time.timeScale = 1;
+		}
 	}
 	void OnGUI(){
 		
@@ -64,6 +68,7 @@ public class UI_sec : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width /4, 30 , Screen.width/16, Screen.width/16),ResumeTexture, pausestil)) 
 			{
 				showControls = !showControls;
+				Time.timeScale = 1;
 			}
 			if (GUI.Button (new Rect (Screen.width /6, 30 , Screen.width/16, Screen.width/16),RestartTexture, pausestil)) 
 			{

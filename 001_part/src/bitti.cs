@@ -17,7 +17,7 @@ public class bitti : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-	
+		Time.timeScale = 1;
 	}
 	// onTriggerEnter bir trigger objesine başka bir şey bindiği zaman onun içindeki kodu çalıştırmak için kullanılır
 	void OnTriggerEnter (Collider gameover)

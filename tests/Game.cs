@@ -24,4 +24,5 @@ static class Game
 	public static string Move(double x, double y) => FormattableString.Invariant($"move {x} {y}");
 	public static string Scene => Application.loadedLevelName;
 	public static T Car<T>() where T : Component => GameObject.Find("car").GetComponent<T>();
+	public static Vector3[] BodyVertices => GameObject.Find("body").GetComponent<MeshFilter>().mesh.vertices;
 }

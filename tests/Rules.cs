@@ -112,9 +112,9 @@ public class Damage
 	public void ContactFacingAwayFromTheCentreDentsNothing()
 	{
 		Player.Start("level1");
-		Vector3[] before = GameObject.Find("body").GetComponent<MeshFilter>().mesh.vertices;
+		Vector3[] before = BodyVertices;
 		Run("hit 0.9 0.5 2 0 0 1 0 0 -30");
-		Assert.Equal(before, GameObject.Find("body").GetComponent<MeshFilter>().mesh.vertices);
+		Assert.Equal(before, BodyVertices);
 		Assert.Equal(95, Car<CarDamage2>().health);
 	}
 }

@@ -115,6 +115,7 @@ public class Damage
 		Vector3[] before = BodyVertices;
 		Run("hit 0.9 0.5 2 0 0 1 0 0 -30");
 		Assert.Equal(before, BodyVertices);
+		Assert.DoesNotContain(Engine.Kept, k => k.StartsWith("dent: "));
 		Assert.Equal(95, Car<CarDamage2>().health);
 	}
 }
@@ -127,5 +128,15 @@ public class GameOver
 		Play("level2", "trigger wall", "");
 		Assert.DoesNotContain(Engine.Draws, d => d.StartsWith("box Game Over!"));
 		Assert.Equal(1f, Time.timeScale);
+	}
+
+	// Each script's OnGUI starts afresh: the group that the panel leaves open moves nothing else.
+	[Fact]
+	public void WheelAndLevelButtonsStayInPlaceWhileGameOverShows()
+	{
+		Play("level1", "trigger bitti");
+		Assert.Contains("texture wheelTexture (10, 327, 388x388)", Engine.Draws);
+		Play("level2", "trigger bitti", Down(25, 695));
+		Assert.Equal("menus", Scene);
 	}
 }

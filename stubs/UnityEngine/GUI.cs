@@ -13,15 +13,16 @@ namespace UnityEngine
 		public static GUISkin skin = new GUISkin();
 		private static Vector2 offset;
 		private static readonly Stack<Vector2> groups = new Stack<Vector2>();
-		private static bool used;
+		// Whether a button took this frame's click; the engine clears it once a frame.
+		internal static bool used;
 
-		internal static void NewFrame()
+		// Each behaviour's OnGUI starts with no group open and the default matrix and color.
+		internal static void BeginOnGUI()
 		{
 			matrix = new Matrix4x4();
 			color = Color.white;
 			offset = Vector2.zero;
 			groups.Clear();
-			used = false;
 		}
 
 		public static void DrawTexture(Rect position, Texture2D image)

@@ -43,6 +43,8 @@ public static class Player
 		float[] v = words.Skip(1).Select(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : float.NaN).ToArray();
 		bool Numbers(int count) => v.Length == count && !v.Any(float.IsNaN);
 		GameObject car = GameObject.Find("car");
+		Mesh body = GameObject.Find("body")?.GetComponent<MeshFilter>().mesh;
+		Vector3[] before = body?.vertices;
 		int frames = 1;
 		bool down = false, up = false, moved = false;
 		KeyCode[] keys = new KeyCode[0];
@@ -93,6 +95,11 @@ public static class Player
 			down = up = moved = false;
 			keys = new KeyCode[0];
 		}
+		// The dents that the line's crashes made in the car's body, as its mesh holds them.
+		Vector3[] after = body?.vertices;
+		for (int i = 0; after != null && i < after.Length; i++)
+			if (!before[i].Equals(after[i]))
+				Engine.Kept.Add("dent: " + before[i] + " -> " + after[i]);
 		return true;
 	}
 

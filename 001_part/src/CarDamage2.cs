@@ -201,7 +201,7 @@ public class CarDamage2 : MonoBehaviour {
 			Vector3[] verts = filter.mesh.vertices;
 			for(int i=0; i<verts.Length; i++)
 			{
-				Vector3 transformedVert = Vector3.Scale (verts[i], transform.localScale);
+				Vector3 transformedVert = Vector3.Scale (verts[i], filter.transform.lossyScale);
 				Vector3 vertWorldSpaceLoc = filter.transform.position + filter.transform.rotation * transformedVert;
 				
 				Vector3 cPoint = vertWorldSpaceLoc - originPos;
@@ -217,7 +217,7 @@ public class CarDamage2 : MonoBehaviour {
 					//mix vertex relative direction and hit direction relative to car's center 
 					Vector3 searchDir = Vector3.Slerp(cPoint, originDir, impactDirManipulator).normalized * scaledMagnitude;
 					//convert it to local space
-					verts[i] += Quaternion.Inverse (transform.rotation) * searchDir;
+					verts[i] += Quaternion.Inverse (filter.transform.rotation) * searchDir;
 				}
 			}
 			//assign modified mesh's vertex and update it's bounds

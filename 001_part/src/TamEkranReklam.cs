@@ -26,4 +26,8 @@ public class TamEkranReklam : MonoBehaviour {
 		}
 		reklamObjesi.Show();
 	}
+
+	void OnDestroy () {
+		reklamObjesi.Destroy();
+	}
 }

@@ -39,5 +39,11 @@ namespace GoogleMobileAds.Api
 		{
 			Engine.Kept.Add("ad shown: " + adUnitId);
 		}
+
+		// Releases the ad: it can no longer be shown.
+		public void Destroy()
+		{
+			loaded = false;
+		}
 	}
 }

@@ -104,6 +104,9 @@ namespace UnityEngine
 		private Quaternion localRotation = Quaternion.identity;
 		public Vector3 localScale = Vector3.one;
 
+		// Its parents' scales times its own.
+		public Vector3 lossyScale { get { return parent == null ? localScale : Vector3.Scale(parent.lossyScale, localScale); } }
+
 		public Transform parent
 		{
 			get { return parentTransform; }

@@ -10,7 +10,7 @@ public class bitti : MonoBehaviour {
 	/// <summary>
 	/// This is never reset here, so the panel stays until a scene load.
 	/// </summary>
-	private bool GaMeover;
+	private bool gameOver;
 	public Texture2D RestartTexture;
 	public Texture2D ExitTexture;
 	
@@ -20,13 +20,13 @@ public class bitti : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 	// onTriggerEnter bir trigger objesine başka bir şey bindiği zaman onun içindeki kodu çalıştırmak için kullanılır
-	void OnTriggerEnter (Collider gameover)
+	void OnTriggerEnter (Collider other)
 	{
 		// eğer çarpılan trigger objesinin ismi (bitti) ise
-		if ( gameover.gameObject.name == "bitti")
+		if ( other.gameObject.name == "bitti")
 		{
 		//oyun bitence true olsun
-		GaMeover = true;
+		gameOver = true;
 		
 		}
 	
@@ -46,8 +46,8 @@ public class bitti : MonoBehaviour {
 	{
 	
 	
-	// eğer GaMeover true ise içindekileri çalıştır
-	if ( GaMeover == true )
+	// eğer gameOver true ise içindekileri çalıştır
+	if ( gameOver == true )
 	{
 	
 		// Play pauses as soon as the panel is drawn. OnGUI can run several times per frame, so
